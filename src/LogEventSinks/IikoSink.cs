@@ -35,13 +35,13 @@ namespace Plugin.Extension.LogEventSinks
             string message = logEvent.RenderMessage(_formatProvider);
             // This check must come before the plain Error branch, or the exception would never
             // reach the plugin log.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
                 return;
             }
 
-            if (logEvent.Level == LogEventLevel.Error)
+            if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(message);
                 return;
@@ -53,8 +53,8 @@ namespace Plugin.Extension.LogEventSinks
                 return;
             }
 
-            // Every other level (Fatal, Warning, Debug and Verbose) ends up here, so Fatal is
-            // logged only as a warning and Debug output is not filtered out.
+            // Every other level (Warning, Debug and Verbose) ends up here, so Debug output is not
+            // filtered out.
             PluginContext.Log.Warn(message);
         }
     }
