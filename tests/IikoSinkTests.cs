@@ -27,10 +27,12 @@ namespace Plugin.Extension.Tests
         public void RoutesEachLevel(LogEventLevel level, string expected) =>
             Assert.Equal(expected + " Stock low", Log(logger => logger.Write(level, "Stock low")));
 
-        [Fact]
-        public void ErrorPassesItsException() =>
+        [Theory]
+        [InlineData(LogEventLevel.Error)]
+        [InlineData(LogEventLevel.Fatal)]
+        public void ErrorPassesItsException(LogEventLevel level) =>
             Assert.Equal("ERROR Printer down System.Exception: jam",
-                Log(logger => logger.Error(new Exception("jam"), "Printer down")));
+                Log(logger => logger.Write(level, new Exception("jam"), "Printer down")));
 
         [Fact]
         public void FormatProviderRendersMessage() =>
